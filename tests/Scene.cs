@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using StandIn;
 using UnityEngine;
 using Xunit;
@@ -8,13 +9,18 @@ using Xunit;
 
 /// <summary>
 /// The host's part that a scene file would do: a clean world for each test, and named objects
-/// with the components the scripts read.
+/// with the components the scripts read. A script that throws fails the test.
 /// </summary>
-public abstract class Scene
+public abstract class Scene : IDisposable
 {
     protected Scene()
     {
         Host.Clear();
+    }
+
+    public void Dispose()
+    {
+        Assert.Empty(Host.Errors);
     }
 
     protected static GameObject Make(string name, params Type[] components)
@@ -22,5 +28,22 @@ public abstract class Scene
         GameObject o = new GameObject(name);
         foreach (Type t in components) o.AddComponent(t);
         return o;
+    }
+
+    /// <summary>What the action writes to standard output (addresses opened, ads asked for).</summary>
+    protected static string Output(Action action)
+    {
+        TextWriter was = Console.Out;
+        StringWriter text = new StringWriter();
+        Console.SetOut(text);
+        try
+        {
+            action();
+        }
+        finally
+        {
+            Console.SetOut(was);
+        }
+        return text.ToString();
     }
 }

@@ -57,6 +57,5 @@ public class SplashScreenTests : Scene
 
         Host.Run(1.6f);
         Assert.Equal(1, Application.loadedLevel);
-        Assert.Empty(Host.Errors);
     }
 }
