@@ -30,6 +30,26 @@ public abstract class Scene : IDisposable
         return o;
     }
 
+    /// <summary>
+    /// The pointer presses the item, moves to a point and lets go, a frame apart. As in Unity, the
+    /// mouse events reach only an item that has a collider.
+    /// </summary>
+    protected static void DragTo(GameObject item, Vector3 point)
+    {
+        Input.mousePosition = item.transform.position;
+        Mouse(item, "OnMouseDown");
+        Host.Frame();
+        Input.mousePosition = point;
+        Mouse(item, "OnMouseDrag");
+        Host.Frame();
+        Mouse(item, "OnMouseUp");
+    }
+
+    private static void Mouse(GameObject item, string message)
+    {
+        if (item.GetComponent<Collider2D>() != null) item.SendMessage(message);
+    }
+
     /// <summary>What the action writes to standard output (addresses opened, ads asked for).</summary>
     protected static string Output(Action action)
     {
