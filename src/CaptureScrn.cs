@@ -48,7 +48,9 @@ public class CaptureScrn : MonoBehaviour {
         string filename = "screenshot.png";
         Debug.Log("Inside the capture screen");
         Debug.Log("Application Data-->" + Application.persistentDataPath);
-      
+        Application.CaptureScreenshot(filename);
+        // Unity takes the shot at the end of the frame, so the buttons come back a moment later.
+        Invoke("enableButtons", 0.1f);
     }
 
 
