@@ -40,5 +40,6 @@ public class SelectionTests : Scene
 
         Assert.Contains("ad: interstitial", Output(() => screen.SendMessage("next")));
         Assert.Equal(1, Application.loadedLevel);
+        Assert.True(GameManager.Instance.strawberry);
     }
 }
