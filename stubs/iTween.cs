@@ -98,7 +98,7 @@ public class iTween : MonoBehaviour
         }
         to = new Vector3(end[0], end[1], end[2]);
         if (args.ContainsKey("time")) duration = Number("time");
-        else if (args.ContainsKey("speed") && method != "shake")
+        else if (args.ContainsKey("speed"))
         {
             Vector3 d = to - from;
             duration = (float)Math.Sqrt(d.x * d.x + d.y * d.y + d.z * d.z) / Number("speed");
