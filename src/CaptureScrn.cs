@@ -7,7 +7,7 @@ public class CaptureScrn : MonoBehaviour {
         get {
             if (instance == null)
             {
-                instance = new CaptureScrn();
+                instance = FindObjectOfType<CaptureScrn>();
             }
             return instance; 
         }

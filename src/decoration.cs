@@ -96,7 +96,9 @@ public class decoration : MonoBehaviour {
 		GameObject.Find("sound1").GetComponent<AudioSource>().Play ();
 
 		if(a==1){
-			GameManager.Instance.s1 = true;
+			// The step is done only on the press that shows the stand; the press that hides it
+			// undoes it, so a hidden stand neither counts toward the finish nor replays it.
+			GameManager.Instance.s1 = stand_count == 0;
 			// The completion check runs after every step, so whichever step is done last starts
 			// the finish.
 			if (GameManager.Instance.s1 == true && GameManager.Instance.s2 == true && GameManager.Instance.s3 == true && GameManager.Instance.s4 == true && GameManager.Instance.s5 == true) {
@@ -197,7 +199,7 @@ public class decoration : MonoBehaviour {
 
 		}
 		if(a==3){
-			GameManager.Instance.s3 = true;
+			GameManager.Instance.s3 = stand2_count == 0;
 			if (GameManager.Instance.s1 == true && GameManager.Instance.s2 == true && GameManager.Instance.s3 == true && GameManager.Instance.s4 == true ) {
 				
 				StartCoroutine ("final");
@@ -262,7 +264,7 @@ public class decoration : MonoBehaviour {
 			}
 		}
 		if(a==3){
-			GameManager.Instance.s3 = true;
+			GameManager.Instance.s3 = stand3_count == 0;
 			if (GameManager.Instance.s1 == true && GameManager.Instance.s2 == true && GameManager.Instance.s3 == true && GameManager.Instance.s4 == true && GameManager.Instance.s5 == true) {
 				
 				StartCoroutine ("final");
@@ -337,7 +339,7 @@ public class decoration : MonoBehaviour {
 
 		}
 		if(a==3){
-			GameManager.Instance.s3 = true;
+			GameManager.Instance.s3 = stand4_count == 0;
 			if (GameManager.Instance.s1 == true && GameManager.Instance.s2 == true && GameManager.Instance.s3 == true && GameManager.Instance.s4 == true && GameManager.Instance.s5 == true) {
 				
 				StartCoroutine ("final");
@@ -409,7 +411,7 @@ public class decoration : MonoBehaviour {
 
 		}
 		if(a==3){
-			GameManager.Instance.s3 = true;
+			GameManager.Instance.s3 = stand5_count == 0;
 			if (GameManager.Instance.s1 == true && GameManager.Instance.s2 == true && GameManager.Instance.s3 == true && GameManager.Instance.s4 == true && GameManager.Instance.s5 == true) {
 				
 				StartCoroutine ("final");

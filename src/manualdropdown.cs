@@ -11,6 +11,9 @@ public class manualdropdown : MonoBehaviour
 	private void menu()
 	{
 		ElneRexAds.Show_Interstatial();
+		// A slide-down still waiting to switch the buttons on is dropped, so a quick second tap
+		// leaves them off.
+		base.StopCoroutine("menu_strt");
 		// The coroutine is started by name, so this string must match the method name exactly.
 		base.StartCoroutine("menu_strt");
 	}

@@ -20,5 +20,10 @@ public class CaptureScrnTests : Scene
         Assert.True(File.Exists(shot));
         Host.Run(0.2f);
         Assert.Same(buttons, GameObject.Find("buttons"));
+
+        CaptureScrn.Instance.CaptureScreen();
+        Assert.Null(GameObject.Find("buttons"));
+        Host.Run(0.2f);
+        Assert.Same(buttons, GameObject.Find("buttons"));
     }
 }

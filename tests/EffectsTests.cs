@@ -30,6 +30,9 @@ public class EffectsTests : Scene
     {
         Transform arrow = Make("arrow").transform, button = Make("button").transform, down = Make("down").transform;
         Transform bouncy = Make("bouncy").transform, blink = Make("blink").transform, cloud = Make("cloud").transform, drift = Make("drift").transform;
+        Transform turned = Make("turned").transform;
+        turned.localRotation = Quaternion.Euler(0f, 0f, 90f);
+        turned.gameObject.AddComponent<bouncyEffect>();
         down.position = new Vector2(1f, 2f);
         bouncy.position = new Vector2(0f, 1f);
         arrow.gameObject.AddComponent<ArrowEffect>();
@@ -61,6 +64,7 @@ public class EffectsTests : Scene
         Assert.Equal(1f, down.position.x);
         Swings(1f, 1.2f, () => bouncy.position.y, 1f, 0.02f);
         Swings(0f, 5f, () => Turn(bouncy), 1f, 0.5f);
+        Swings(90f, 95f, () => Turn(turned), 1f, 0.5f);
         Swings(0f, 1f, () => blink.localScale.x, 1f);
 
         Host.Run(30.1f - Time.time);

@@ -56,4 +56,19 @@ public class ManualDropdownTests : Scene
         Assert.Contains("ad: video", Output(() => Build().SendMessage("home")));
         Assert.Equal(1, Application.loadedLevel);
     }
+
+    [Fact]
+    public void SecondTapDuringTheSlideDownLeavesTheButtonsOff()
+    {
+        GameObject menu = Build();
+        menu.SendMessage("menu");
+        Host.Run(0.2f);
+        menu.SendMessage("menu");
+        Host.Run(0.6f);
+        foreach (string name in buttons)
+        {
+            Assert.Null(GameObject.Find(name).GetComponent<BoxCollider>());
+            Assert.False(GameObject.Find(name).GetComponent<tk2dButton>().enabled);
+        }
+    }
 }
