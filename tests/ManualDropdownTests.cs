@@ -16,6 +16,18 @@ public class ManualDropdownTests : Scene
         return menu;
     }
 
+    /// <summary>Every button is back up, with no collider, and switched off.</summary>
+    private static void ButtonsAreUp()
+    {
+        foreach (string name in buttons)
+        {
+            GameObject button = GameObject.Find(name);
+            Assert.Equal(0f, button.transform.localPosition.y, 3);
+            Assert.Null(button.GetComponent<BoxCollider>());
+            Assert.False(button.GetComponent<tk2dButton>().enabled);
+        }
+    }
+
     [Fact]
     public void MenuSlidesButtonsDownAndBackAndEachButtonWorks()
     {
@@ -34,13 +46,7 @@ public class ManualDropdownTests : Scene
 
         menu.SendMessage("menu");
         Host.Run(0.2f);
-        foreach (string name in buttons)
-        {
-            GameObject button = GameObject.Find(name);
-            Assert.Equal(0f, button.transform.localPosition.y, 3);
-            Assert.Null(button.GetComponent<BoxCollider>());
-            Assert.False(button.GetComponent<tk2dButton>().enabled);
-        }
+        ButtonsAreUp();
 
         AudioSource music = GameObject.Find("bgsound").GetComponent<AudioSource>();
         menu.SendMessage("soundoff");
@@ -65,10 +71,6 @@ public class ManualDropdownTests : Scene
         Host.Run(0.2f);
         menu.SendMessage("menu");
         Host.Run(0.6f);
-        foreach (string name in buttons)
-        {
-            Assert.Null(GameObject.Find(name).GetComponent<BoxCollider>());
-            Assert.False(GameObject.Find(name).GetComponent<tk2dButton>().enabled);
-        }
+        ButtonsAreUp();
     }
 }
