@@ -51,7 +51,7 @@ public class Drag : MonoBehaviour
     offset = this.gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z));
     // The z component is dropped here. The snap-back in OnMouseUp therefore places the item at z =
     // 0.
-    Drag.setPosOnUP = (Vector2) this.gameObject.transform.position;
+    Drag.setPosOnUP = this.gameObject.transform.position;
     // The scene must contain an active object named "pick_s" with an AudioSource. GameObject.Find
     // does not see inactive objects, and the chained call fails if the object is missing.
     GameObject.Find("pick_s").GetComponent<AudioSource>().Play();
@@ -68,31 +68,31 @@ public class Drag : MonoBehaviour
       GameObject.Find("bowl").GetComponent<SpriteRenderer>().sortingOrder = 15;
       // Scaling the indicator up shows the drop hint. Scale 0 hides it again on release or on a
       // successful drop.
-      GameObject.Find("ind_bowl").transform.localScale = (Vector3) new Vector2(0.5f, 0.5f);
+      GameObject.Find("ind_bowl").transform.localScale = new Vector2(0.5f, 0.5f);
     }
     if (this.gameObject.transform.name == "oil")
     {
       iTween.Pause(this.gameObject);
       GameObject.Find("oil").GetComponent<SpriteRenderer>().sortingOrder = 15;
-      GameObject.Find("ind_oil").transform.localScale = (Vector3) new Vector2(1f, 1f);
+      GameObject.Find("ind_oil").transform.localScale = new Vector2(1f, 1f);
     }
     if (this.gameObject.transform.name == "sugar")
     {
       iTween.Pause(this.gameObject);
       GameObject.Find("sugar").GetComponent<SpriteRenderer>().sortingOrder = 15;
-      GameObject.Find("ind_sugar").transform.localScale = (Vector3) new Vector2(1f, 1f);
+      GameObject.Find("ind_sugar").transform.localScale = new Vector2(1f, 1f);
     }
     if (this.gameObject.transform.name == "plate")
     {
       iTween.Pause(this.gameObject);
       GameObject.Find("plate").GetComponent<SpriteRenderer>().sortingOrder = 15;
-      GameObject.Find("ind_plate").transform.localScale = (Vector3) new Vector2(1f, 1f);
+      GameObject.Find("ind_plate").transform.localScale = new Vector2(1f, 1f);
     }
     if (this.gameObject.transform.name == "vanilla")
     {
       iTween.Pause(this.gameObject);
       GameObject.Find("vanilla").GetComponent<SpriteRenderer>().sortingOrder = 15;
-      GameObject.Find("ind_flavour").transform.localScale = (Vector3) new Vector2(1f, 1f);
+      GameObject.Find("ind_flavour").transform.localScale = new Vector2(1f, 1f);
     }
     if (this.gameObject.transform.name == "egg1")
     {
@@ -100,86 +100,86 @@ public class Drag : MonoBehaviour
       GameObject.Find("egg1").GetComponent<SpriteRenderer>().sortingOrder = 15;
       // All three eggs share one indicator, "ind_egg", so releasing any egg hides it for all of
       // them.
-      GameObject.Find("ind_egg").transform.localScale = (Vector3) new Vector2(1f, 1f);
+      GameObject.Find("ind_egg").transform.localScale = new Vector2(1f, 1f);
     }
     if (this.gameObject.transform.name == "egg2")
     {
       iTween.Pause(this.gameObject);
       GameObject.Find("egg2").GetComponent<SpriteRenderer>().sortingOrder = 15;
-      GameObject.Find("ind_egg").transform.localScale = (Vector3) new Vector2(1f, 1f);
+      GameObject.Find("ind_egg").transform.localScale = new Vector2(1f, 1f);
     }
     if (this.gameObject.transform.name == "egg3")
     {
       iTween.Pause(this.gameObject);
       GameObject.Find("egg3").GetComponent<SpriteRenderer>().sortingOrder = 15;
-      GameObject.Find("ind_egg").transform.localScale = (Vector3) new Vector2(1f, 1f);
+      GameObject.Find("ind_egg").transform.localScale = new Vector2(1f, 1f);
     }
     if (this.gameObject.transform.name == "mixer")
     {
       iTween.Pause(this.gameObject);
       GameObject.Find("mixer").GetComponent<SpriteRenderer>().sortingOrder = 15;
-      GameObject.Find("ind_mixer").transform.localScale = (Vector3) new Vector2(0.7f, 0.7f);
+      GameObject.Find("ind_mixer").transform.localScale = new Vector2(0.7f, 0.7f);
     }
     if (this.gameObject.transform.name == "starw1")
     {
       iTween.Pause(this.gameObject);
       GameObject.Find("starw1").GetComponent<SpriteRenderer>().sortingOrder = 15;
       // Every shopping item uses the shared "ind_items" indicator at 0.8 scale.
-      GameObject.Find("ind_items").transform.localScale = (Vector3) new Vector2(0.8f, 0.8f);
+      GameObject.Find("ind_items").transform.localScale = new Vector2(0.8f, 0.8f);
     }
     if (this.gameObject.transform.name == "apple1")
     {
       iTween.Pause(this.gameObject);
       GameObject.Find("apple1").GetComponent<SpriteRenderer>().sortingOrder = 15;
-      GameObject.Find("ind_items").transform.localScale = (Vector3) new Vector2(0.8f, 0.8f);
+      GameObject.Find("ind_items").transform.localScale = new Vector2(0.8f, 0.8f);
     }
     if (this.gameObject.transform.name == "eggs")
     {
       iTween.Pause(this.gameObject);
       GameObject.Find("eggs").GetComponent<SpriteRenderer>().sortingOrder = 15;
-      GameObject.Find("ind_items").transform.localScale = (Vector3) new Vector2(0.8f, 0.8f);
+      GameObject.Find("ind_items").transform.localScale = new Vector2(0.8f, 0.8f);
     }
     if (this.gameObject.transform.name == "bakingpowder")
     {
       iTween.Pause(this.gameObject);
       GameObject.Find("bakingpowder").GetComponent<SpriteRenderer>().sortingOrder = 15;
-      GameObject.Find("ind_items").transform.localScale = (Vector3) new Vector2(0.8f, 0.8f);
+      GameObject.Find("ind_items").transform.localScale = new Vector2(0.8f, 0.8f);
     }
     if (this.gameObject.transform.name == "candy3")
     {
       iTween.Pause(this.gameObject);
       GameObject.Find("candy3").GetComponent<SpriteRenderer>().sortingOrder = 15;
-      GameObject.Find("ind_items").transform.localScale = (Vector3) new Vector2(0.8f, 0.8f);
+      GameObject.Find("ind_items").transform.localScale = new Vector2(0.8f, 0.8f);
     }
     if (this.gameObject.transform.name == "milk")
     {
       iTween.Pause(this.gameObject);
       GameObject.Find("milk").GetComponent<SpriteRenderer>().sortingOrder = 15;
-      GameObject.Find("ind_items").transform.localScale = (Vector3) new Vector2(0.8f, 0.8f);
+      GameObject.Find("ind_items").transform.localScale = new Vector2(0.8f, 0.8f);
     }
     if (this.gameObject.transform.name == "oils")
     {
       iTween.Pause(this.gameObject);
       GameObject.Find("oils").GetComponent<SpriteRenderer>().sortingOrder = 15;
-      GameObject.Find("ind_items").transform.localScale = (Vector3) new Vector2(0.8f, 0.8f);
+      GameObject.Find("ind_items").transform.localScale = new Vector2(0.8f, 0.8f);
     }
     if (this.gameObject.transform.name == "sugars")
     {
       iTween.Pause(this.gameObject);
       GameObject.Find("sugars").GetComponent<SpriteRenderer>().sortingOrder = 15;
-      GameObject.Find("ind_items").transform.localScale = (Vector3) new Vector2(0.8f, 0.8f);
+      GameObject.Find("ind_items").transform.localScale = new Vector2(0.8f, 0.8f);
     }
     if (this.gameObject.transform.name == "vanillas")
     {
       iTween.Pause(this.gameObject);
       GameObject.Find("vanillas").GetComponent<SpriteRenderer>().sortingOrder = 15;
-      GameObject.Find("ind_items").transform.localScale = (Vector3) new Vector2(0.8f, 0.8f);
+      GameObject.Find("ind_items").transform.localScale = new Vector2(0.8f, 0.8f);
     }
     if (this.gameObject.transform.name == "flour1")
     {
       iTween.Pause(this.gameObject);
       GameObject.Find("flour1").GetComponent<SpriteRenderer>().sortingOrder = 15;
-      GameObject.Find("ind_items").transform.localScale = (Vector3) new Vector2(0.8f, 0.8f);
+      GameObject.Find("ind_items").transform.localScale = new Vector2(0.8f, 0.8f);
     }
     if (this.gameObject.transform.name == "big_bowl")
     {
@@ -187,13 +187,13 @@ public class Drag : MonoBehaviour
       // The big bowl is lifted only to 12 and also returns to 12 on release, so its draw order
       // never changes while it is dragged.
       GameObject.Find("big_bowl").GetComponent<SpriteRenderer>().sortingOrder = 12;
-      GameObject.Find("ind_big").transform.localScale = (Vector3) new Vector2(1f, 1f);
+      GameObject.Find("ind_big").transform.localScale = new Vector2(1f, 1f);
     }
     // The cake tray changes no sorting order. Only its indicator and tween are touched.
     if (this.gameObject.transform.name == "cake_tray")
     {
       iTween.Pause(this.gameObject);
-      GameObject.Find("ind_cake").transform.localScale = (Vector3) new Vector2(0.7f, 0.7f);
+      GameObject.Find("ind_cake").transform.localScale = new Vector2(0.7f, 0.7f);
     }
     // Listeners are optional, so the event is raised only when one is attached.
     if (this.ActionDownEvent == null)
@@ -214,165 +214,165 @@ public class Drag : MonoBehaviour
     this.gameObject.transform.position = vector3_2;
     // The target is tested against the world-space renderer bounds of "rct". All four comparisons
     // are strict, so a pivot lying exactly on an edge does not count as a hit.
-    if (this.gameObject.transform.name == "bowl" && (double) vector3_2.x > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && (double) vector3_2.x < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && ((double) vector3_2.y > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && (double) vector3_2.y < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "bowl" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
       // Removing this component and the collider makes the drop one-shot: the item can no longer
       // be picked up or trigger its step again. Destroy takes effect at the end of the frame, so
       // the events at the bottom still run on this frame.
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("bowl").GetComponent<Drag>());
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("bowl").GetComponent<BoxCollider2D>());
+      UnityEngine.Object.Destroy(GameObject.Find("bowl").GetComponent<Drag>());
+      UnityEngine.Object.Destroy(GameObject.Find("bowl").GetComponent<BoxCollider2D>());
       // Zero scale hides the drop hint once the item has been used.
-      GameObject.Find("ind_bowl").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      GameObject.Find("ind_bowl").transform.localScale = new Vector2(0.0f, 0.0f);
       // The coroutine is started by name. Renaming the matching method in making would stop the
       // step from being found, and the compiler would not report it.
       GameObject.Find("making").GetComponent<making>().StartCoroutine("bowl_action");
     }
-    if (this.gameObject.transform.name == "oil" && (double) vector3_2.x > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && (double) vector3_2.x < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && ((double) vector3_2.y > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && (double) vector3_2.y < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "oil" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("oil").GetComponent<Drag>());
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("oil").GetComponent<BoxCollider2D>());
-      GameObject.Find("ind_oil").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      UnityEngine.Object.Destroy(GameObject.Find("oil").GetComponent<Drag>());
+      UnityEngine.Object.Destroy(GameObject.Find("oil").GetComponent<BoxCollider2D>());
+      GameObject.Find("ind_oil").transform.localScale = new Vector2(0.0f, 0.0f);
       GameObject.Find("making").GetComponent<making>().StartCoroutine("oil_action");
     }
-    if (this.gameObject.transform.name == "sugar" && (double) vector3_2.x > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && (double) vector3_2.x < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && ((double) vector3_2.y > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && (double) vector3_2.y < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "sugar" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("sugar").GetComponent<Drag>());
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("sugar").GetComponent<BoxCollider2D>());
-      GameObject.Find("ind_sugar").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      UnityEngine.Object.Destroy(GameObject.Find("sugar").GetComponent<Drag>());
+      UnityEngine.Object.Destroy(GameObject.Find("sugar").GetComponent<BoxCollider2D>());
+      GameObject.Find("ind_sugar").transform.localScale = new Vector2(0.0f, 0.0f);
       GameObject.Find("making").GetComponent<making>().StartCoroutine("sugar_action");
     }
-    if (this.gameObject.transform.name == "egg1" && (double) vector3_2.x > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && (double) vector3_2.x < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && ((double) vector3_2.y > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && (double) vector3_2.y < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "egg1" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("egg1").GetComponent<Drag>());
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("egg1").GetComponent<BoxCollider2D>());
-      GameObject.Find("ind_egg").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      UnityEngine.Object.Destroy(GameObject.Find("egg1").GetComponent<Drag>());
+      UnityEngine.Object.Destroy(GameObject.Find("egg1").GetComponent<BoxCollider2D>());
+      GameObject.Find("ind_egg").transform.localScale = new Vector2(0.0f, 0.0f);
       // Each egg starts its own coroutine ("egg1", "egg2", "egg3"), but all three hide the shared
       // "ind_egg" hint.
       GameObject.Find("making").GetComponent<making>().StartCoroutine("egg1");
     }
-    if (this.gameObject.transform.name == "egg2" && (double) vector3_2.x > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && (double) vector3_2.x < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && ((double) vector3_2.y > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && (double) vector3_2.y < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "egg2" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("egg2").GetComponent<Drag>());
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("egg2").GetComponent<BoxCollider2D>());
-      GameObject.Find("ind_egg").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      UnityEngine.Object.Destroy(GameObject.Find("egg2").GetComponent<Drag>());
+      UnityEngine.Object.Destroy(GameObject.Find("egg2").GetComponent<BoxCollider2D>());
+      GameObject.Find("ind_egg").transform.localScale = new Vector2(0.0f, 0.0f);
       GameObject.Find("making").GetComponent<making>().StartCoroutine("egg2");
     }
-    if (this.gameObject.transform.name == "egg3" && (double) vector3_2.x > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && (double) vector3_2.x < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && ((double) vector3_2.y > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && (double) vector3_2.y < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "egg3" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("egg3").GetComponent<Drag>());
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("egg3").GetComponent<BoxCollider2D>());
-      GameObject.Find("ind_egg").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      UnityEngine.Object.Destroy(GameObject.Find("egg3").GetComponent<Drag>());
+      UnityEngine.Object.Destroy(GameObject.Find("egg3").GetComponent<BoxCollider2D>());
+      GameObject.Find("ind_egg").transform.localScale = new Vector2(0.0f, 0.0f);
       GameObject.Find("making").GetComponent<making>().StartCoroutine("egg3");
     }
-    if (this.gameObject.transform.name == "plate" && (double) vector3_2.x > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && (double) vector3_2.x < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && ((double) vector3_2.y > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && (double) vector3_2.y < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "plate" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("plate").GetComponent<Drag>());
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("plate").GetComponent<BoxCollider2D>());
-      GameObject.Find("ind_plate").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      UnityEngine.Object.Destroy(GameObject.Find("plate").GetComponent<Drag>());
+      UnityEngine.Object.Destroy(GameObject.Find("plate").GetComponent<BoxCollider2D>());
+      GameObject.Find("ind_plate").transform.localScale = new Vector2(0.0f, 0.0f);
       GameObject.Find("making").GetComponent<making>().StartCoroutine("plate");
     }
-    if (this.gameObject.transform.name == "vanilla" && (double) vector3_2.x > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && (double) vector3_2.x < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && ((double) vector3_2.y > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && (double) vector3_2.y < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "vanilla" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("vanilla").GetComponent<Drag>());
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("vanilla").GetComponent<BoxCollider2D>());
-      GameObject.Find("ind_flavour").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      UnityEngine.Object.Destroy(GameObject.Find("vanilla").GetComponent<Drag>());
+      UnityEngine.Object.Destroy(GameObject.Find("vanilla").GetComponent<BoxCollider2D>());
+      GameObject.Find("ind_flavour").transform.localScale = new Vector2(0.0f, 0.0f);
       GameObject.Find("making").GetComponent<making>().StartCoroutine("vanilla");
     }
-    if (this.gameObject.transform.name == "mixer" && (double) vector3_2.x > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && (double) vector3_2.x < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && ((double) vector3_2.y > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && (double) vector3_2.y < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "mixer" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("mixer").GetComponent<Drag>());
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("mixer").GetComponent<BoxCollider2D>());
-      GameObject.Find("ind_mixer").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      UnityEngine.Object.Destroy(GameObject.Find("mixer").GetComponent<Drag>());
+      UnityEngine.Object.Destroy(GameObject.Find("mixer").GetComponent<BoxCollider2D>());
+      GameObject.Find("ind_mixer").transform.localScale = new Vector2(0.0f, 0.0f);
       GameObject.Find("making").GetComponent<making>().StartCoroutine("mixer");
     }
-    if (this.gameObject.transform.name == "apple1" && (double) vector3_2.x > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && (double) vector3_2.x < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && ((double) vector3_2.y > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && (double) vector3_2.y < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "apple1" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("apple1").GetComponent<Drag>());
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("apple1").GetComponent<BoxCollider2D>());
-      GameObject.Find("ind_items").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      UnityEngine.Object.Destroy(GameObject.Find("apple1").GetComponent<Drag>());
+      UnityEngine.Object.Destroy(GameObject.Find("apple1").GetComponent<BoxCollider2D>());
+      GameObject.Find("ind_items").transform.localScale = new Vector2(0.0f, 0.0f);
       // Shopping items call shoping methods directly rather than starting coroutines, so these
       // steps run synchronously inside this drag frame.
       GameObject.Find("shoping").GetComponent<shoping>().apple1();
     }
-    if (this.gameObject.transform.name == "bakingpowder" && (double) vector3_2.x > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && (double) vector3_2.x < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && ((double) vector3_2.y > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && (double) vector3_2.y < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "bakingpowder" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("bakingpowder").GetComponent<Drag>());
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("bakingpowder").GetComponent<BoxCollider2D>());
-      GameObject.Find("ind_items").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      UnityEngine.Object.Destroy(GameObject.Find("bakingpowder").GetComponent<Drag>());
+      UnityEngine.Object.Destroy(GameObject.Find("bakingpowder").GetComponent<BoxCollider2D>());
+      GameObject.Find("ind_items").transform.localScale = new Vector2(0.0f, 0.0f);
       GameObject.Find("shoping").GetComponent<shoping>().bakingpowder();
     }
-    if (this.gameObject.transform.name == "eggs" && (double) vector3_2.x > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && (double) vector3_2.x < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && ((double) vector3_2.y > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && (double) vector3_2.y < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "eggs" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("eggs").GetComponent<Drag>());
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("eggs").GetComponent<BoxCollider2D>());
-      GameObject.Find("ind_items").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      UnityEngine.Object.Destroy(GameObject.Find("eggs").GetComponent<Drag>());
+      UnityEngine.Object.Destroy(GameObject.Find("eggs").GetComponent<BoxCollider2D>());
+      GameObject.Find("ind_items").transform.localScale = new Vector2(0.0f, 0.0f);
       GameObject.Find("shoping").GetComponent<shoping>().eggs();
     }
-    if (this.gameObject.transform.name == "flour1" && (double) vector3_2.x > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && (double) vector3_2.x < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && ((double) vector3_2.y > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && (double) vector3_2.y < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "flour1" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("flour1").GetComponent<Drag>());
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("flour1").GetComponent<BoxCollider2D>());
-      GameObject.Find("ind_items").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      UnityEngine.Object.Destroy(GameObject.Find("flour1").GetComponent<Drag>());
+      UnityEngine.Object.Destroy(GameObject.Find("flour1").GetComponent<BoxCollider2D>());
+      GameObject.Find("ind_items").transform.localScale = new Vector2(0.0f, 0.0f);
       // The object is named "flour1", but the method it calls is flour(). The same holds for
       // "vanillas", "sugars" and "oils", whose calls are vanilla(), sugar() and oil().
       GameObject.Find("shoping").GetComponent<shoping>().flour();
     }
-    if (this.gameObject.transform.name == "vanillas" && (double) vector3_2.x > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && (double) vector3_2.x < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && ((double) vector3_2.y > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && (double) vector3_2.y < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "vanillas" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("vanillas").GetComponent<Drag>());
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("vanillas").GetComponent<BoxCollider2D>());
-      GameObject.Find("ind_items").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      UnityEngine.Object.Destroy(GameObject.Find("vanillas").GetComponent<Drag>());
+      UnityEngine.Object.Destroy(GameObject.Find("vanillas").GetComponent<BoxCollider2D>());
+      GameObject.Find("ind_items").transform.localScale = new Vector2(0.0f, 0.0f);
       GameObject.Find("shoping").GetComponent<shoping>().vanilla();
     }
-    if (this.gameObject.transform.name == "sugars" && (double) vector3_2.x > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && (double) vector3_2.x < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && ((double) vector3_2.y > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && (double) vector3_2.y < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "sugars" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("sugars").GetComponent<Drag>());
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("sugars").GetComponent<BoxCollider2D>());
-      GameObject.Find("ind_items").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      UnityEngine.Object.Destroy(GameObject.Find("sugars").GetComponent<Drag>());
+      UnityEngine.Object.Destroy(GameObject.Find("sugars").GetComponent<BoxCollider2D>());
+      GameObject.Find("ind_items").transform.localScale = new Vector2(0.0f, 0.0f);
       GameObject.Find("shoping").GetComponent<shoping>().sugar();
     }
-    if (this.gameObject.transform.name == "oils" && (double) vector3_2.x > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && (double) vector3_2.x < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && ((double) vector3_2.y > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && (double) vector3_2.y < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "oils" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("oils").GetComponent<Drag>());
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("oils").GetComponent<BoxCollider2D>());
-      GameObject.Find("ind_items").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      UnityEngine.Object.Destroy(GameObject.Find("oils").GetComponent<Drag>());
+      UnityEngine.Object.Destroy(GameObject.Find("oils").GetComponent<BoxCollider2D>());
+      GameObject.Find("ind_items").transform.localScale = new Vector2(0.0f, 0.0f);
       GameObject.Find("shoping").GetComponent<shoping>().oil();
     }
-    if (this.gameObject.transform.name == "milk" && (double) vector3_2.x > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && (double) vector3_2.x < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && ((double) vector3_2.y > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && (double) vector3_2.y < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "milk" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("milk").GetComponent<Drag>());
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("milk").GetComponent<BoxCollider2D>());
-      GameObject.Find("ind_items").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      UnityEngine.Object.Destroy(GameObject.Find("milk").GetComponent<Drag>());
+      UnityEngine.Object.Destroy(GameObject.Find("milk").GetComponent<BoxCollider2D>());
+      GameObject.Find("ind_items").transform.localScale = new Vector2(0.0f, 0.0f);
       GameObject.Find("shoping").GetComponent<shoping>().milk();
     }
-    if (this.gameObject.transform.name == "candy3" && (double) vector3_2.x > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && (double) vector3_2.x < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && ((double) vector3_2.y > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && (double) vector3_2.y < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "candy3" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("candy3").GetComponent<Drag>());
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("candy3").GetComponent<BoxCollider2D>());
-      GameObject.Find("ind_items").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      UnityEngine.Object.Destroy(GameObject.Find("candy3").GetComponent<Drag>());
+      UnityEngine.Object.Destroy(GameObject.Find("candy3").GetComponent<BoxCollider2D>());
+      GameObject.Find("ind_items").transform.localScale = new Vector2(0.0f, 0.0f);
       GameObject.Find("shoping").GetComponent<shoping>().candy3();
     }
-    if (this.gameObject.transform.name == "starw1" && (double) vector3_2.x > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && (double) vector3_2.x < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && ((double) vector3_2.y > (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && (double) vector3_2.y < (double) GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "starw1" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("starw1").GetComponent<Drag>());
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("starw1").GetComponent<BoxCollider2D>());
-      GameObject.Find("ind_items").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      UnityEngine.Object.Destroy(GameObject.Find("starw1").GetComponent<Drag>());
+      UnityEngine.Object.Destroy(GameObject.Find("starw1").GetComponent<BoxCollider2D>());
+      GameObject.Find("ind_items").transform.localScale = new Vector2(0.0f, 0.0f);
       GameObject.Find("shoping").GetComponent<shoping>().starw1();
     }
     // The big bowl is tested against a separate target, "rct1", not the shared "rct".
-    if (this.gameObject.transform.name == "big_bowl" && (double) vector3_2.x > (double) GameObject.Find("rct1").GetComponent<Renderer>().bounds.min.x && (double) vector3_2.x < (double) GameObject.Find("rct1").GetComponent<Renderer>().bounds.max.x && ((double) vector3_2.y > (double) GameObject.Find("rct1").GetComponent<Renderer>().bounds.min.y && (double) vector3_2.y < (double) GameObject.Find("rct1").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "big_bowl" && vector3_2.x > GameObject.Find("rct1").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct1").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct1").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct1").GetComponent<Renderer>().bounds.max.y))
     {
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("big_bowl").GetComponent<Drag>());
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("big_bowl").GetComponent<BoxCollider2D>());
-      GameObject.Find("ind_big").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      UnityEngine.Object.Destroy(GameObject.Find("big_bowl").GetComponent<Drag>());
+      UnityEngine.Object.Destroy(GameObject.Find("big_bowl").GetComponent<BoxCollider2D>());
+      GameObject.Find("ind_big").transform.localScale = new Vector2(0.0f, 0.0f);
       GameObject.Find("making").GetComponent<making>().StartCoroutine("big_bowl");
     }
     // The cake tray uses its own target, "rct2".
-    if (this.gameObject.transform.name == "cake_tray" && (double) vector3_2.x > (double) GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.x && (double) vector3_2.x < (double) GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.x && ((double) vector3_2.y > (double) GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.y && (double) vector3_2.y < (double) GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "cake_tray" && vector3_2.x > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.y))
     {
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("cake_tray").GetComponent<Drag>());
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("cake_tray").GetComponent<BoxCollider2D>());
-      GameObject.Find("ind_cake").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      UnityEngine.Object.Destroy(GameObject.Find("cake_tray").GetComponent<Drag>());
+      UnityEngine.Object.Destroy(GameObject.Find("cake_tray").GetComponent<BoxCollider2D>());
+      GameObject.Find("ind_cake").transform.localScale = new Vector2(0.0f, 0.0f);
       GameObject.Find("making").GetComponent<making>().StartCoroutine("cake_tray");
     }
     // Raised on every drag frame, whether or not a drop happened.
@@ -391,7 +391,7 @@ public class Drag : MonoBehaviour
     Cursor.visible = true;
     // Returns the item to the position saved in OnMouseDown. Any release that did not hit a target
     // during the drag therefore ends back at the start.
-    this.gameObject.transform.position = (Vector3) Drag.setPosOnUP;
+    this.gameObject.transform.position = Drag.setPosOnUP;
     GameObject.Find("drop_s").GetComponent<AudioSource>().Play();
     if (this.gameObject.transform.name == "bowl")
     {
@@ -401,68 +401,68 @@ public class Drag : MonoBehaviour
       // for eggs; 2 or 3 for shelf items. The value must match the scene layout to keep the item's
       // original layering.
       GameObject.Find("bowl").GetComponent<SpriteRenderer>().sortingOrder = 10;
-      GameObject.Find("ind_bowl").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      GameObject.Find("ind_bowl").transform.localScale = new Vector2(0.0f, 0.0f);
     }
     if (this.gameObject.transform.name == "oil")
     {
       iTween.Resume(this.gameObject);
       GameObject.Find("oil").GetComponent<SpriteRenderer>().sortingOrder = 10;
-      GameObject.Find("ind_oil").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      GameObject.Find("ind_oil").transform.localScale = new Vector2(0.0f, 0.0f);
     }
     if (this.gameObject.transform.name == "sugar")
     {
       iTween.Resume(this.gameObject);
       GameObject.Find("sugar").GetComponent<SpriteRenderer>().sortingOrder = 10;
-      GameObject.Find("ind_sugar").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      GameObject.Find("ind_sugar").transform.localScale = new Vector2(0.0f, 0.0f);
     }
     if (this.gameObject.transform.name == "egg1")
     {
       iTween.Resume(this.gameObject);
       // Eggs rest at order 4, below the 10 used by the bowl and plate.
       GameObject.Find("egg1").GetComponent<SpriteRenderer>().sortingOrder = 4;
-      GameObject.Find("ind_egg").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      GameObject.Find("ind_egg").transform.localScale = new Vector2(0.0f, 0.0f);
     }
     if (this.gameObject.transform.name == "egg2")
     {
       iTween.Resume(this.gameObject);
       GameObject.Find("egg2").GetComponent<SpriteRenderer>().sortingOrder = 4;
-      GameObject.Find("ind_egg").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      GameObject.Find("ind_egg").transform.localScale = new Vector2(0.0f, 0.0f);
     }
     if (this.gameObject.transform.name == "egg3")
     {
       iTween.Resume(this.gameObject);
       GameObject.Find("egg3").GetComponent<SpriteRenderer>().sortingOrder = 4;
-      GameObject.Find("ind_egg").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      GameObject.Find("ind_egg").transform.localScale = new Vector2(0.0f, 0.0f);
     }
     if (this.gameObject.transform.name == "plate")
     {
       iTween.Resume(this.gameObject);
       GameObject.Find("plate").GetComponent<SpriteRenderer>().sortingOrder = 10;
-      GameObject.Find("ind_plate").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      GameObject.Find("ind_plate").transform.localScale = new Vector2(0.0f, 0.0f);
     }
     if (this.gameObject.transform.name == "vanilla")
     {
       iTween.Resume(this.gameObject);
       GameObject.Find("vanilla").GetComponent<SpriteRenderer>().sortingOrder = 2;
-      GameObject.Find("ind_flavour").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      GameObject.Find("ind_flavour").transform.localScale = new Vector2(0.0f, 0.0f);
     }
     if (this.gameObject.transform.name == "mixer")
     {
       iTween.Resume(this.gameObject);
       GameObject.Find("mixer").GetComponent<SpriteRenderer>().sortingOrder = 10;
-      GameObject.Find("ind_mixer").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      GameObject.Find("ind_mixer").transform.localScale = new Vector2(0.0f, 0.0f);
     }
     if (this.gameObject.transform.name == "eggs")
     {
       iTween.Resume(this.gameObject);
       GameObject.Find("eggs").GetComponent<SpriteRenderer>().sortingOrder = 2;
-      GameObject.Find("ind_items").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      GameObject.Find("ind_items").transform.localScale = new Vector2(0.0f, 0.0f);
     }
     if (this.gameObject.transform.name == "starw1")
     {
       iTween.Resume(this.gameObject);
       GameObject.Find("starw1").GetComponent<SpriteRenderer>().sortingOrder = 2;
-      GameObject.Find("ind_items").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      GameObject.Find("ind_items").transform.localScale = new Vector2(0.0f, 0.0f);
     }
     if (this.gameObject.transform.name == "candy3")
     {
@@ -470,62 +470,62 @@ public class Drag : MonoBehaviour
       // candy3 and flour1 rest at 3 while the other shelf items rest at 2, keeping their stacking
       // on the shelf.
       GameObject.Find("candy3").GetComponent<SpriteRenderer>().sortingOrder = 3;
-      GameObject.Find("ind_items").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      GameObject.Find("ind_items").transform.localScale = new Vector2(0.0f, 0.0f);
     }
     if (this.gameObject.transform.name == "milk")
     {
       iTween.Resume(this.gameObject);
       GameObject.Find("milk").GetComponent<SpriteRenderer>().sortingOrder = 2;
-      GameObject.Find("ind_items").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      GameObject.Find("ind_items").transform.localScale = new Vector2(0.0f, 0.0f);
     }
     if (this.gameObject.transform.name == "oils")
     {
       iTween.Resume(this.gameObject);
       GameObject.Find("oils").GetComponent<SpriteRenderer>().sortingOrder = 2;
-      GameObject.Find("ind_items").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      GameObject.Find("ind_items").transform.localScale = new Vector2(0.0f, 0.0f);
     }
     if (this.gameObject.transform.name == "sugars")
     {
       iTween.Resume(this.gameObject);
       GameObject.Find("sugars").GetComponent<SpriteRenderer>().sortingOrder = 2;
-      GameObject.Find("ind_items").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      GameObject.Find("ind_items").transform.localScale = new Vector2(0.0f, 0.0f);
     }
     if (this.gameObject.transform.name == "vanillas")
     {
       iTween.Resume(this.gameObject);
       GameObject.Find("vanillas").GetComponent<SpriteRenderer>().sortingOrder = 2;
-      GameObject.Find("ind_items").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      GameObject.Find("ind_items").transform.localScale = new Vector2(0.0f, 0.0f);
     }
     if (this.gameObject.transform.name == "flour1")
     {
       iTween.Resume(this.gameObject);
       GameObject.Find("flour1").GetComponent<SpriteRenderer>().sortingOrder = 3;
-      GameObject.Find("ind_items").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      GameObject.Find("ind_items").transform.localScale = new Vector2(0.0f, 0.0f);
     }
     if (this.gameObject.transform.name == "apple1")
     {
       iTween.Resume(this.gameObject);
       GameObject.Find("apple1").GetComponent<SpriteRenderer>().sortingOrder = 2;
-      GameObject.Find("ind_items").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      GameObject.Find("ind_items").transform.localScale = new Vector2(0.0f, 0.0f);
     }
     if (this.gameObject.transform.name == "bakingpowder")
     {
       iTween.Resume(this.gameObject);
       GameObject.Find("bakingpowder").GetComponent<SpriteRenderer>().sortingOrder = 2;
-      GameObject.Find("ind_items").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      GameObject.Find("ind_items").transform.localScale = new Vector2(0.0f, 0.0f);
     }
     if (this.gameObject.transform.name == "big_bowl")
     {
       iTween.Resume(this.gameObject);
       // The big bowl keeps order 12 before, during and after the drag.
       GameObject.Find("big_bowl").GetComponent<SpriteRenderer>().sortingOrder = 12;
-      GameObject.Find("ind_big").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      GameObject.Find("ind_big").transform.localScale = new Vector2(0.0f, 0.0f);
     }
     if (this.gameObject.transform.name == "cake_tray")
     {
       // The cake tray's sorting order is left untouched on release as well.
       iTween.Resume(this.gameObject);
-      GameObject.Find("ind_cake").transform.localScale = (Vector3) new Vector2(0.0f, 0.0f);
+      GameObject.Find("ind_cake").transform.localScale = new Vector2(0.0f, 0.0f);
     }
     // Raised only after the snap-back, so listeners see the item in its returned position.
     if (this.ActionUpEvent == null)
