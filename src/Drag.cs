@@ -207,14 +207,13 @@ public class Drag : MonoBehaviour
   /// </summary>
   private void OnMouseDrag()
   {
-    Vector3 vector3_1 = new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z);
     // The offset is added after conversion, so the tested point is the object's pivot, not the
     // pointer itself.
-    Vector3 vector3_2 = Camera.main.ScreenToWorldPoint(vector3_1) + this.offset;
-    this.gameObject.transform.position = vector3_2;
+    Vector3 curPosition = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, this.screenPoint.z)) + this.offset;
+    this.gameObject.transform.position = curPosition;
     // The target is tested against the world-space renderer bounds of "rct". All four comparisons
     // are strict, so a pivot lying exactly on an edge does not count as a hit.
-    if (this.gameObject.transform.name == "bowl" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "bowl" && curPosition.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (curPosition.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
       // Removing this component and the collider makes the drop one-shot: the item can no longer
       // be picked up or trigger its step again. Destroy takes effect at the end of the frame, so
@@ -227,21 +226,21 @@ public class Drag : MonoBehaviour
       // step from being found, and the compiler would not report it.
       GameObject.Find("making").GetComponent<making>().StartCoroutine("bowl_action");
     }
-    if (this.gameObject.transform.name == "oil" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "oil" && curPosition.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (curPosition.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
       UnityEngine.Object.Destroy(GameObject.Find("oil").GetComponent<Drag>());
       UnityEngine.Object.Destroy(GameObject.Find("oil").GetComponent<BoxCollider2D>());
       GameObject.Find("ind_oil").transform.localScale = new Vector2(0.0f, 0.0f);
       GameObject.Find("making").GetComponent<making>().StartCoroutine("oil_action");
     }
-    if (this.gameObject.transform.name == "sugar" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "sugar" && curPosition.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (curPosition.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
       UnityEngine.Object.Destroy(GameObject.Find("sugar").GetComponent<Drag>());
       UnityEngine.Object.Destroy(GameObject.Find("sugar").GetComponent<BoxCollider2D>());
       GameObject.Find("ind_sugar").transform.localScale = new Vector2(0.0f, 0.0f);
       GameObject.Find("making").GetComponent<making>().StartCoroutine("sugar_action");
     }
-    if (this.gameObject.transform.name == "egg1" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "egg1" && curPosition.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (curPosition.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
       UnityEngine.Object.Destroy(GameObject.Find("egg1").GetComponent<Drag>());
       UnityEngine.Object.Destroy(GameObject.Find("egg1").GetComponent<BoxCollider2D>());
@@ -250,42 +249,42 @@ public class Drag : MonoBehaviour
       // "ind_egg" hint.
       GameObject.Find("making").GetComponent<making>().StartCoroutine("egg1");
     }
-    if (this.gameObject.transform.name == "egg2" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "egg2" && curPosition.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (curPosition.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
       UnityEngine.Object.Destroy(GameObject.Find("egg2").GetComponent<Drag>());
       UnityEngine.Object.Destroy(GameObject.Find("egg2").GetComponent<BoxCollider2D>());
       GameObject.Find("ind_egg").transform.localScale = new Vector2(0.0f, 0.0f);
       GameObject.Find("making").GetComponent<making>().StartCoroutine("egg2");
     }
-    if (this.gameObject.transform.name == "egg3" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "egg3" && curPosition.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (curPosition.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
       UnityEngine.Object.Destroy(GameObject.Find("egg3").GetComponent<Drag>());
       UnityEngine.Object.Destroy(GameObject.Find("egg3").GetComponent<BoxCollider2D>());
       GameObject.Find("ind_egg").transform.localScale = new Vector2(0.0f, 0.0f);
       GameObject.Find("making").GetComponent<making>().StartCoroutine("egg3");
     }
-    if (this.gameObject.transform.name == "plate" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "plate" && curPosition.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (curPosition.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
       UnityEngine.Object.Destroy(GameObject.Find("plate").GetComponent<Drag>());
       UnityEngine.Object.Destroy(GameObject.Find("plate").GetComponent<BoxCollider2D>());
       GameObject.Find("ind_plate").transform.localScale = new Vector2(0.0f, 0.0f);
       GameObject.Find("making").GetComponent<making>().StartCoroutine("plate");
     }
-    if (this.gameObject.transform.name == "vanilla" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "vanilla" && curPosition.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (curPosition.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
       UnityEngine.Object.Destroy(GameObject.Find("vanilla").GetComponent<Drag>());
       UnityEngine.Object.Destroy(GameObject.Find("vanilla").GetComponent<BoxCollider2D>());
       GameObject.Find("ind_flavour").transform.localScale = new Vector2(0.0f, 0.0f);
       GameObject.Find("making").GetComponent<making>().StartCoroutine("vanilla");
     }
-    if (this.gameObject.transform.name == "mixer" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "mixer" && curPosition.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (curPosition.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
       UnityEngine.Object.Destroy(GameObject.Find("mixer").GetComponent<Drag>());
       UnityEngine.Object.Destroy(GameObject.Find("mixer").GetComponent<BoxCollider2D>());
       GameObject.Find("ind_mixer").transform.localScale = new Vector2(0.0f, 0.0f);
       GameObject.Find("making").GetComponent<making>().StartCoroutine("mixer");
     }
-    if (this.gameObject.transform.name == "apple1" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "apple1" && curPosition.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (curPosition.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
       UnityEngine.Object.Destroy(GameObject.Find("apple1").GetComponent<Drag>());
       UnityEngine.Object.Destroy(GameObject.Find("apple1").GetComponent<BoxCollider2D>());
@@ -294,21 +293,21 @@ public class Drag : MonoBehaviour
       // steps run synchronously inside this drag frame.
       GameObject.Find("shoping").GetComponent<shoping>().apple1();
     }
-    if (this.gameObject.transform.name == "bakingpowder" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "bakingpowder" && curPosition.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (curPosition.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
       UnityEngine.Object.Destroy(GameObject.Find("bakingpowder").GetComponent<Drag>());
       UnityEngine.Object.Destroy(GameObject.Find("bakingpowder").GetComponent<BoxCollider2D>());
       GameObject.Find("ind_items").transform.localScale = new Vector2(0.0f, 0.0f);
       GameObject.Find("shoping").GetComponent<shoping>().bakingpowder();
     }
-    if (this.gameObject.transform.name == "eggs" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "eggs" && curPosition.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (curPosition.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
       UnityEngine.Object.Destroy(GameObject.Find("eggs").GetComponent<Drag>());
       UnityEngine.Object.Destroy(GameObject.Find("eggs").GetComponent<BoxCollider2D>());
       GameObject.Find("ind_items").transform.localScale = new Vector2(0.0f, 0.0f);
       GameObject.Find("shoping").GetComponent<shoping>().eggs();
     }
-    if (this.gameObject.transform.name == "flour1" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "flour1" && curPosition.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (curPosition.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
       UnityEngine.Object.Destroy(GameObject.Find("flour1").GetComponent<Drag>());
       UnityEngine.Object.Destroy(GameObject.Find("flour1").GetComponent<BoxCollider2D>());
@@ -317,42 +316,42 @@ public class Drag : MonoBehaviour
       // "vanillas", "sugars" and "oils", whose calls are vanilla(), sugar() and oil().
       GameObject.Find("shoping").GetComponent<shoping>().flour();
     }
-    if (this.gameObject.transform.name == "vanillas" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "vanillas" && curPosition.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (curPosition.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
       UnityEngine.Object.Destroy(GameObject.Find("vanillas").GetComponent<Drag>());
       UnityEngine.Object.Destroy(GameObject.Find("vanillas").GetComponent<BoxCollider2D>());
       GameObject.Find("ind_items").transform.localScale = new Vector2(0.0f, 0.0f);
       GameObject.Find("shoping").GetComponent<shoping>().vanilla();
     }
-    if (this.gameObject.transform.name == "sugars" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "sugars" && curPosition.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (curPosition.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
       UnityEngine.Object.Destroy(GameObject.Find("sugars").GetComponent<Drag>());
       UnityEngine.Object.Destroy(GameObject.Find("sugars").GetComponent<BoxCollider2D>());
       GameObject.Find("ind_items").transform.localScale = new Vector2(0.0f, 0.0f);
       GameObject.Find("shoping").GetComponent<shoping>().sugar();
     }
-    if (this.gameObject.transform.name == "oils" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "oils" && curPosition.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (curPosition.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
       UnityEngine.Object.Destroy(GameObject.Find("oils").GetComponent<Drag>());
       UnityEngine.Object.Destroy(GameObject.Find("oils").GetComponent<BoxCollider2D>());
       GameObject.Find("ind_items").transform.localScale = new Vector2(0.0f, 0.0f);
       GameObject.Find("shoping").GetComponent<shoping>().oil();
     }
-    if (this.gameObject.transform.name == "milk" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "milk" && curPosition.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (curPosition.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
       UnityEngine.Object.Destroy(GameObject.Find("milk").GetComponent<Drag>());
       UnityEngine.Object.Destroy(GameObject.Find("milk").GetComponent<BoxCollider2D>());
       GameObject.Find("ind_items").transform.localScale = new Vector2(0.0f, 0.0f);
       GameObject.Find("shoping").GetComponent<shoping>().milk();
     }
-    if (this.gameObject.transform.name == "candy3" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "candy3" && curPosition.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (curPosition.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
       UnityEngine.Object.Destroy(GameObject.Find("candy3").GetComponent<Drag>());
       UnityEngine.Object.Destroy(GameObject.Find("candy3").GetComponent<BoxCollider2D>());
       GameObject.Find("ind_items").transform.localScale = new Vector2(0.0f, 0.0f);
       GameObject.Find("shoping").GetComponent<shoping>().candy3();
     }
-    if (this.gameObject.transform.name == "starw1" && vector3_2.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "starw1" && curPosition.x > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.x && (curPosition.y > GameObject.Find("rct").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("rct").GetComponent<Renderer>().bounds.max.y))
     {
       UnityEngine.Object.Destroy(GameObject.Find("starw1").GetComponent<Drag>());
       UnityEngine.Object.Destroy(GameObject.Find("starw1").GetComponent<BoxCollider2D>());
@@ -360,7 +359,7 @@ public class Drag : MonoBehaviour
       GameObject.Find("shoping").GetComponent<shoping>().starw1();
     }
     // The big bowl is tested against a separate target, "rct1", not the shared "rct".
-    if (this.gameObject.transform.name == "big_bowl" && vector3_2.x > GameObject.Find("rct1").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct1").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct1").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct1").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "big_bowl" && curPosition.x > GameObject.Find("rct1").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("rct1").GetComponent<Renderer>().bounds.max.x && (curPosition.y > GameObject.Find("rct1").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("rct1").GetComponent<Renderer>().bounds.max.y))
     {
       UnityEngine.Object.Destroy(GameObject.Find("big_bowl").GetComponent<Drag>());
       UnityEngine.Object.Destroy(GameObject.Find("big_bowl").GetComponent<BoxCollider2D>());
@@ -368,7 +367,7 @@ public class Drag : MonoBehaviour
       GameObject.Find("making").GetComponent<making>().StartCoroutine("big_bowl");
     }
     // The cake tray uses its own target, "rct2".
-    if (this.gameObject.transform.name == "cake_tray" && vector3_2.x > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.x && vector3_2.x < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.x && (vector3_2.y > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.y && vector3_2.y < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.y))
+    if (this.gameObject.transform.name == "cake_tray" && curPosition.x > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.x && curPosition.x < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.x && (curPosition.y > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.y && curPosition.y < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.y))
     {
       UnityEngine.Object.Destroy(GameObject.Find("cake_tray").GetComponent<Drag>());
       UnityEngine.Object.Destroy(GameObject.Find("cake_tray").GetComponent<BoxCollider2D>());
